@@ -864,6 +864,7 @@ this.dgcKolWar11,
             this.ClientSize = new System.Drawing.Size(843, 541);
             this.Controls.Add(this.tabCtrl);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.KeyPreview = true;
             this.Name = "F_ListaWydanychTowarow";
             this.Text = "Lista wydanych towarów";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_ListaWydanychTowarow_FormClosed);

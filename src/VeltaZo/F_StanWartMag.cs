@@ -122,10 +122,10 @@ namespace VeltaZo {
         private void FilterIt() {
             // $$$ 1 zbuduj filter
             lanroVio.F_FilterBuilderForm Filter2upd = new lanroVio.F_FilterBuilderForm();
-            // The three arrays are parallel: field name, caption and type "S" per position, so
+            // The three arrays are parallel: caption, column name and type "S" per position, so
             // their lengths and order must match.
-            Filter2upd.Fields4Filter = new string[] { "NazwaAs", "Indeks", "Nazwa" };
-            Filter2upd.FieldsNames = new string[] { "Nazwa asortymentu", "Indeks", "Nazwa" };
+            Filter2upd.Fields4Filter = new string[] { "Nazwa asortymentu", "Indeks", "Nazwa" };
+            Filter2upd.FieldsNames = new string[] { "NazwaAs", "Indeks", "Nazwa" };
             Filter2upd.Fields4FilterType = new string[] { "S", "S", "S" };
             Filter2upd.DefaultField = "Indeks";
             Filter2upd.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
@@ -780,6 +780,7 @@ namespace VeltaZo {
             this.ClientSize = new System.Drawing.Size(843, 541);
             this.Controls.Add(this.tabCtrl);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.KeyPreview = true;
             this.Name = "F_StanWartMag";
             this.Text = "Stan wartościowy magazynu";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_StanWartMag_FormClosed);

@@ -165,7 +165,8 @@ class Session
         string database = Encoding.Unicode.GetString(msg, BitConverter.ToUInt16(msg, 68), BitConverter.ToUInt16(msg, 70) * 2);
         try
         {
-            pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(postgres) { Database = database.ToLowerInvariant() }.ConnectionString);
+            // jedno połączenie PostgreSQL na sesję; pulę połączeń prowadzi już SqlClient
+            pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(postgres) { Database = database.ToLowerInvariant(), Pooling = false }.ConnectionString);
             pg.Open();
         }
         catch (Exception e)

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -83,6 +84,22 @@ namespace VeltaZo.Tests
             ComboBox fileName = FindAll<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             fileName.Text = path;
             ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
+        /// Klawisze naciśnięte w oknie f tak jak na klawiaturze (xdotool, np. "ctrl+f"), z
+        /// obsługą komunikatów okna do czasu, aż dotrą.
+        /// </summary>
+        public static void Key(Form f, string keys)
+        {
+            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", "windowfocus --sync " + f.Handle + " key " + keys) { UseShellExecute = false });
+            while (!xdotool.HasExited)
+                Application.DoEvents();
+            for (int i = 0; i < 20; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
         }
 
         /// <summary>Tekst komunikatu MessageBox (w Mono pole msgbox_text jego okna).</summary>
