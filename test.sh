@@ -3,6 +3,7 @@
 # (stubs/up.sh) i wykonuje testy pod Mono na Xvfb. Kończy się linią "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
+dotnet build examples/norneVia/norneViaPrzyklad.csproj -nologo -v q
 dotnet build tests/VeltaZo.Tests/VeltaZo.Tests.csproj -nologo -v q
 stubs/up.sh
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
