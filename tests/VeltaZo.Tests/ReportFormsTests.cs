@@ -270,6 +270,7 @@ namespace VeltaZo.Tests
             Assert.AreEqual("Nazwa asortymentu;WK;Indeks;Nazwa;JM;Cena ewid.;Stan ilościowy;Wartość;Kraj poch." + nl
                 + "Sypkie;2;SP-01;Mąka;kg;3,17;60,000;190,00;DE" + nl
                 + "Chemia gospodarcza;1;CH-01;\"Płyn \"\"Max\"\"; 1 l\";szt;2,34;145,000;340,00;PL" + nl, Encoding.UTF8.GetString(bytes, 3, bytes.Length - 3));
+            File.Delete(path);
         }
 
         [Test]
@@ -294,6 +295,7 @@ namespace VeltaZo.Tests
                 Assert.AreEqual(145.0, ws.Cell(3, 7).GetDouble());
                 Assert.AreEqual(3, ws.LastRowUsed().RowNumber());
             }
+            File.Delete(path);
         }
 
         [Test]
