@@ -22,7 +22,7 @@ namespace norneVia
         private CharactersCasing _characterCasing = CharactersCasing.Normal;
 
 
-        [System.ComponentModel.DefaultValue(typeof(Color), "InfoText"),
+        [System.ComponentModel.DefaultValue(typeof(Color), "Black"),
         System.ComponentModel.Description("Ustawia/zwraca kolor tekstu gdy kontrolka jest aktywna (posiada focus)"),
         System.ComponentModel.Category("sybeVo Extension")]
         public System.Drawing.Color FocusedForeColor
@@ -38,7 +38,7 @@ namespace norneVia
             }
         }
 
-        [System.ComponentModel.DefaultValue(typeof(Color), "Info"),
+        [System.ComponentModel.DefaultValue(typeof(Color), "LemonChiffon"),
         System.ComponentModel.Description("Ustawia/zwraca kolor tła tekstu gdy kontrolka jest aktywna (posiada focus)"),
         System.ComponentModel.Category("sybeVo Extension")]
         public System.Drawing.Color FocusedBackColor

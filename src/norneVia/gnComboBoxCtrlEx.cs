@@ -168,7 +168,7 @@ namespace norneVia
                     _s = Convert.ToString(this.FilterItemOnProperty(Items[e.Index], _internalMemberColList[_j]));
                     // The display member column is measured bold because it is also drawn bold,
                     // keeping the measured widths in line with drawing.
-                    if (_j == displayMemberColumnIndex) _s_f = e.Graphics.MeasureString(_s, new Font(this.Font, FontStyle.Bold));
+                    if (_j == displayMemberColumnIndex) using (Font _f = new Font(this.Font, FontStyle.Bold)) _s_f = e.Graphics.MeasureString(_s, _f);
                     else _s_f = e.Graphics.MeasureString(_s, this.Font);
                     columnWidths[_j] = Math.Max(columnWidths[_j], _s_f.Width);
                 }

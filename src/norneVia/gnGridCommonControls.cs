@@ -44,7 +44,7 @@ namespace norneVia
                 _minColor = value;
             }
         }
-        [Category("sybeVo Extension"), Description("Ustawia/zwraca kolor gdy wartość większa niż 33% i miejsza niż 66"), DefaultValue(typeof(Color), "Red")]
+        [Category("sybeVo Extension"), Description("Ustawia/zwraca kolor gdy wartość większa niż 33% i miejsza niż 66"), DefaultValue(typeof(Color), "Yellow")]
         public Color MidColor
         {
             get { return _midColor; }
@@ -53,7 +53,7 @@ namespace norneVia
                 _midColor = value;
             }
         }
-        [Category("sybeVo Extension"), Description("Ustawia/zwraca kolor gdy wartość większa niż 66%"), DefaultValue(typeof(Color), "Red")]
+        [Category("sybeVo Extension"), Description("Ustawia/zwraca kolor gdy wartość większa niż 66%"), DefaultValue(typeof(Color), "PaleGreen")]
         public Color EndColor
         {
             get { return _endColor; }
@@ -182,9 +182,9 @@ namespace norneVia
             {
                 try
                 {
-                    // Null and DBNull count as 0. Any other value must be a boxed int, since an
-                    // unboxing cast of another type throws and ends in the catch below.
-                    int val = (value == null || value == DBNull.Value ? 0 : (int)value);
+                    // Null and DBNull count as 0. Any other number, such as a decimal or long column
+                    // value, is converted to int.
+                    int val = (value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value));
                     // Float division, so MaxValue 0 gives Infinity or NaN rather than an
                     // exception. Example: 50 of 200 gives 0.25 and the tooltip "25%".
                     float percentage = (float)val / (float)this._maxValue;
@@ -212,7 +212,7 @@ namespace norneVia
                     // The white track is drawn first so that the unfilled part of the bar shows
                     // white; background-only mode skips it.
                     if (this._displayStyle == DisplayStyleCell.ProgressBar)
-                        g.FillRectangle(new SolidBrush(Color.White), cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 4, cellBounds.Height - 4);
+                        g.FillRectangle(Brushes.White, cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 4, cellBounds.Height - 4);
 
 
 
@@ -229,16 +229,20 @@ namespace norneVia
                     // The bar width is percentage * Width, then minus 4: width 104 at 0.5 gives 52
                     // - 4 = 48. Nothing clamps it, so a value above MaxValue runs past the cell.
                     // An infinite or NaN percentage makes Convert.ToInt32 throw.
+                    Brush customBrush = new SolidBrush(customBrushColor);
                     if (this._displayStyle == DisplayStyleCell.ProgressBar)
-                        g.FillRectangle(new SolidBrush(customBrushColor),
+                        g.FillRectangle(customBrush,
                             cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32(((float)percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
                     else
-                        g.FillRectangle(new SolidBrush(customBrushColor),
+                        g.FillRectangle(customBrush,
                             cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 4, cellBounds.Height - 4);
-                    // The label is the raw value plus "%", so it equals the percentage only when
-                    // MaxValue is 100.
-                    g.DrawString(val.ToString() + "%", cellStyle.Font, ForeBrush,
+                    // The label is the percentage of MaxValue, the same as the tooltip.
+                    g.DrawString(((int)(percentage * 100)).ToString() + "%", cellStyle.Font, ForeBrush,
                         cellBounds, sf);
+                    BGBrush.Dispose();
+                    ForeBrush.Dispose();
+                    customBrush.Dispose();
+                    sf.Dispose();
 
                 }
                 catch (Exception err)

@@ -19,13 +19,14 @@ namespace norneVia
 
         private System.Drawing.Color _backColor;
         private System.Drawing.Color _foreColor;    
+        private System.Drawing.Color _editBackColor;
         
         private CharactersAllowed _allowInputCharacters =           CharactersAllowed.AllChars;
         private bool _allowNegativeSign =                           true;
         private bool _allowProcessEnterKey =                        false;    
         private bool _autoSelectText =                              false;
 
-        [System.ComponentModel.DefaultValue(typeof(Color), "InfoText"),
+        [System.ComponentModel.DefaultValue(typeof(Color), "Black"),
         System.ComponentModel.Description("Ustawia/zwraca kolor tekstu gdy kontrolka jest aktywna (posiada focus)"),
         System.ComponentModel.Category("sybeVo Extension")]
         public System.Drawing.Color FocusedForeColor
@@ -41,7 +42,7 @@ namespace norneVia
             }
         }
 
-        [System.ComponentModel.DefaultValue(typeof(Color), "InfoText"),
+        [System.ComponentModel.DefaultValue(typeof(bool), "false"),
         System.ComponentModel.Description("Zaznacza cały tekst w kontrolce przy wejściu"),
         System.ComponentModel.Category("sybeVo Extension")]
         public bool AutoSelectText
@@ -56,7 +57,7 @@ namespace norneVia
             }
         }
 
-        [System.ComponentModel.DefaultValue(typeof(Color), "Info"),
+        [System.ComponentModel.DefaultValue(typeof(Color), "LemonChiffon"),
         System.ComponentModel.Description("Ustawia/zwraca kolor tła tekstu gdy kontrolka jest aktywna (posiada focus)"),
         System.ComponentModel.Category("sybeVo Extension")]
         public System.Drawing.Color FocusedBackColor
@@ -191,10 +192,17 @@ namespace norneVia
             base.OnReadOnlyChanged(e);
             if (this.ReadOnly)
             {
-                // The saved colour is also overwritten so that losing focus restores the read-only
-                // grey instead of the pre-focus colour.
+                // The colour for editing is kept for when ReadOnly is turned off again. The saved
+                // colour is also overwritten so that losing focus restores the read-only grey
+                // instead of the pre-focus colour.
+                this._editBackColor = this.Focused ? this._backColor : this.BackColor;
                 this._backColor = SystemColors.Control;
                 this.BackColor = SystemColors.Control;
+            }
+            else
+            {
+                this._backColor = this._editBackColor;
+                if (!this.Focused) this.BackColor = this._editBackColor;
             }
         }
 
@@ -231,7 +239,7 @@ namespace norneVia
                 {
                     // Control characters such as Backspace are always let through so editing still
                     // works.
-                    if (Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar) || (e.KeyChar == _ng))
+                    if (Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar) || (_allowNegativeSign && (e.KeyChar == _ng)))
                     {
                         // A minus is accepted only into an empty box or when the whole text is
                         // selected and will be replaced, which keeps the sign at the front.
@@ -257,9 +265,9 @@ namespace norneVia
                 {
                     if (_allowInputCharacters == CharactersAllowed.DigitsWithDot)
                     {
-                        // Reaching here with a minus while AllowNegativeSign is false does not
-                        // block it; only the leading-position check applies when it is true.
-                        if (Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar) || (e.KeyChar == _ng) || (e.KeyChar == _ds))
+                        // A minus passes only when AllowNegativeSign is true, and then only the
+                        // leading-position check applies.
+                        if (Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar) || (_allowNegativeSign && (e.KeyChar == _ng)) || (e.KeyChar == _ds))
                         {
                             if (_allowNegativeSign && (e.KeyChar == _ng))
                             {

@@ -53,6 +53,9 @@ namespace VeltaZo.Tests
             tb.Text = "12";
             tb.SelectionStart = 2;
             Assert.IsTrue(tb.Press('-'));
+            tb.Text = "";
+            tb.AllowNegativeSign = false;
+            Assert.IsTrue(tb.Press('-'));
         }
 
         [Test]
@@ -65,6 +68,9 @@ namespace VeltaZo.Tests
             tb.SelectionStart = 3;
             Assert.IsTrue(tb.Press(','));
             Assert.IsTrue(tb.Press('x'));
+            tb.Text = "";
+            tb.AllowNegativeSign = false;
+            Assert.IsTrue(tb.Press('-'));
         }
 
         [Test]
@@ -73,6 +79,16 @@ namespace VeltaZo.Tests
             TextBox tb = new TextBox { AllowNegativeSign = false };
             Assert.IsTrue(tb.Press('-'));
             Assert.IsFalse(tb.Press('x'));
+        }
+
+        [Test]
+        public void ReadOnlyOffGivesTheColourBack()
+        {
+            TextBox tb = new TextBox { BackColor = Color.Azure };
+            tb.ReadOnly = true;
+            Assert.AreEqual(SystemColors.Control, tb.BackColor);
+            tb.ReadOnly = false;
+            Assert.AreEqual(Color.Azure, tb.BackColor);
         }
 
         [Test]
@@ -147,6 +163,24 @@ namespace VeltaZo.Tests
                 Application.DoEvents();
                 Assert.AreEqual("50 / 200", cell.ToolTipText);
             }
+        }
+
+        [Test]
+        public void ProgressCellPaintsADecimalAndLabelsThePercentage()
+        {
+            DataGridView grid = new DataGridView { Size = new Size(200, 40), AllowUserToAddRows = false, RowHeadersVisible = false, ColumnHeadersVisible = false };
+            grid.Columns.Add(new gnDataGridViewProgressColumn { MaxValue = 50, Width = 100 });
+            grid.Columns.Add(new gnDataGridViewProgressColumn { Width = 100 });
+            grid.Rows.Add(new object[] { 10m, 20 });
+            Bitmap shot = new Bitmap(200, 40);
+            Form message = Ui.Answer(() => grid.DrawToBitmap(shot, new Rectangle(0, 0, 200, 40)), m => m.Close());
+            Assert.IsNull(message);
+            // 10 z 50 i 20 ze 100 to te same 20%: ten sam pasek i ten sam napis w obu komórkach
+            Rectangle bar = grid.GetCellDisplayRectangle(0, 0, false);
+            bar.Inflate(-3, -3);
+            for (int x = bar.Left; x < bar.Right; x++)
+                for (int y = bar.Top; y < bar.Bottom; y++)
+                    Assert.AreEqual(shot.GetPixel(x, y), shot.GetPixel(x + 100, y), "x {0}, y {1}", x, y);
         }
 
         [Test]
