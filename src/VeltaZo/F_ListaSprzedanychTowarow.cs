@@ -76,10 +76,10 @@ namespace VeltaZo
             fFb.Fields4FilterType = new string[] { "S", "S", "S" };
             fFb.DefaultField = "Indeks";
             fFb.Location = new Point(Location.X + 20, Location.Y + 20);
-            fFb.ShowDialog();
-            // The filter string is applied whatever the dialog returned, so closing it also
-            // replaces the current filter with whatever GetFiter gives.
-            bs.Filter = fFb.GetFiter();
+            // The filter is applied only when the dialog was closed with Filtruj; a cancel keeps
+            // the current one.
+            if (fFb.ShowDialog() == DialogResult.OK)
+                bs.Filter = fFb.GetFiter();
         }
 
         private void UstawKolumny()

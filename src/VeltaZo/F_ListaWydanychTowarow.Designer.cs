@@ -826,7 +826,7 @@ this.dgcKolWar11,
             this.dgcKolWar11.DataPropertyName = "KolWar11";
             dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
             dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle22.Format = "N3";
+            dataGridViewCellStyle22.Format = "N2";
             this.dgcKolWar11.DefaultCellStyle = dataGridViewCellStyle22;
             this.dgcKolWar11.HeaderText = "Lis - W";
             this.dgcKolWar11.Name = "dgcKolWar11";

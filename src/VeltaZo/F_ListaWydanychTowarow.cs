@@ -96,9 +96,10 @@ namespace VeltaZo
             frm.Fields4FilterType = new string[] { "S", "S", "S" };
             frm.DefaultField = "Indeks";
             frm.Location = new Point(this.Location.X + 20, this.Location.Y + 20);
-            frm.ShowDialog();
-            // The returned filter replaces any earlier one on the current binding source.
-            bs.Filter = frm.GetFiter();
+            // The returned filter replaces any earlier one on the current binding source, unless
+            // the dialog was cancelled.
+            if (frm.ShowDialog() == DialogResult.OK)
+                bs.Filter = frm.GetFiter();
         } //Filter
         
         private void UstawKolumny()

@@ -129,10 +129,10 @@ namespace VeltaZo {
             Filter2upd.Fields4FilterType = new string[] { "S", "S", "S" };
             Filter2upd.DefaultField = "Indeks";
             Filter2upd.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
-            Filter2upd.ShowDialog();
-            // The filter is replaced by whatever the dialog returns, including after a cancel, and
-            // it applies only to the current binding source until the next LoadData.
-            bs.Filter = Filter2upd.GetFiter();
+            // The filter is replaced by what the dialog returns, unless it was cancelled, and it
+            // applies only to the current binding source until the next LoadData.
+            if (Filter2upd.ShowDialog() == DialogResult.OK)
+                bs.Filter = Filter2upd.GetFiter();
         }
 
         private void UstawKolumny() {

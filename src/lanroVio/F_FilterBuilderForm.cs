@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace lanroVio
 {
@@ -217,11 +218,12 @@ namespace lanroVio
                                     decimal result = 0;
                                     if (decimal.TryParse(Convert.ToString(dgMain[2, i].Value),out result))
                                     {
-                                        // The comma is replaced by a dot because filter
-                                        // expressions take a dot as decimal separator; for example
-                                        // "12,5" becomes 12.5. Text that fails TryParse leaves the
-                                        // value empty and the row is skipped.
-                                        value4Filter = Convert.ToString(dgMain[2, i].Value).Replace(',', '.');
+                                        // The parsed number is written in the invariant culture
+                                        // because filter expressions take a dot as decimal
+                                        // separator; for example "12,5" becomes 12.5. Text that
+                                        // fails TryParse leaves the value empty and the row is
+                                        // skipped.
+                                        value4Filter = result.ToString(CultureInfo.InvariantCulture);
                                     }
                                 }
                                 catch
@@ -240,7 +242,10 @@ namespace lanroVio
                             case "Podobne":
                                 {
                                     operand4Filter = "Like";
-                                    value4Filter = "%" + value4Filter + "%";
+                                    // Wildcards and brackets typed by the user are put in brackets,
+                                    // so they match as plain characters; for example "50%" gives
+                                    // '%50[%]%'.
+                                    value4Filter = "%" + Regex.Replace(value4Filter, @"[\[\]*%]", "[$0]") + "%";
                                     // For dates and numbers the Like pattern needs its own quotes,
                                     // since their templates do not add them; for example N with
                                     // "5" gives (Col Like '%5%').
@@ -251,7 +256,7 @@ namespace lanroVio
                             case "Nie podobne":
                                 {
                                     operand4Filter = "NOT Like";
-                                    value4Filter = "%" + value4Filter + "%";
+                                    value4Filter = "%" + Regex.Replace(value4Filter, @"[\[\]*%]", "[$0]") + "%";
                                     if (_fieldsType[i] != "S")
                                         value4Filter = "'" + value4Filter + "'";
                                     break;
@@ -275,6 +280,7 @@ namespace lanroVio
                 }
             }
             // obetnij koncowe AND
+            _filterString = "";
             if (myResult.Length > 3)                    
                 _filterString = myResult.ToString().Substring(0, myResult.ToString().Length - 4);
         }
@@ -376,6 +382,7 @@ namespace lanroVio
         private void btnSearch_Click(object sender, EventArgs e)
         {
             BuildFilter();
+            DialogResult = DialogResult.OK;
             Close();
         }
 

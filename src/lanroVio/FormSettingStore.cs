@@ -77,10 +77,12 @@ namespace lanroVio
         /// <param name="form">Referencja do formatki</param>
         public void SaveSettings(Form form)
         {
-            key.SetValue("Height", form.Height);
-            key.SetValue("Width", form.Width);
-            key.SetValue("Left", form.Left);
-            key.SetValue("Top", form.Top);
+            // A minimized form reports an off-screen position, so its normal bounds are saved.
+            System.Drawing.Rectangle bounds = form.WindowState == FormWindowState.Minimized ? form.RestoreBounds : form.Bounds;
+            key.SetValue("Height", bounds.Height);
+            key.SetValue("Width", bounds.Width);
+            key.SetValue("Left", bounds.Left);
+            key.SetValue("Top", bounds.Top);
             key.SetValue("State", form.WindowState.ToString());
         }
         /// <summary>
@@ -174,6 +176,7 @@ namespace lanroVio
         {
             int Res = 0;
             int? IntResult = null;
+            SqlConnection cn = null;
             try
             {
                 // VAR_ValueI is read only where NazwaMod equals the given module or is empty, so a
@@ -181,7 +184,7 @@ namespace lanroVio
                 // the first column of the first row the server yields, with no ORDER BY deciding
                 // which one.
                 string sSql = "select VAR_ValueI from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
@@ -189,16 +192,18 @@ namespace lanroVio
                 cm.Parameters.AddWithValue("@NazwaPar", NazwaPar ?? string.Empty);
                 // A row whose VAR_ValueI is NULL comes back as DBNull, and the cast then throws;
                 // the catch below swallows it, so the caller gets defValue, the same as when no
-                // row exists.
+                // row exists. The finally releases the connection in that case too.
                 IntResult = (int?)cm.ExecuteScalar();
-                // The connection is closed only on success; when Open, ExecuteScalar or the cast
-                // throws, control jumps to the catch and Close is never reached.
                 cn.Close();
 
             }
             catch
             {
                 // W razie bledu
+            }
+            finally
+            {
+                if (cn != null) cn.Dispose();
             }
             // IntResult stays null both when no row matched and when any exception was caught, so
             // the two cases cannot be told apart here; both give defValue.
@@ -220,10 +225,11 @@ namespace lanroVio
         public string GetSysVarsText(string NazwaMod, string NazwaGrupy, string NazwaPar, string sqlConnStr, string defValue)
         {
             string Res = defValue;
+            SqlConnection cn = null;
             try
             {
                 string sSql = "select VAR_ValueT from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
@@ -240,6 +246,10 @@ namespace lanroVio
             {
                 // W razie bledu
             }
+            finally
+            {
+                if (cn != null) cn.Dispose();
+            }
             return Res;
         }
         /// <summary>
@@ -253,13 +263,14 @@ namespace lanroVio
         /// <param name="parValue">Wartosc ustawienia</param>
         public void SetSysVarsInt(string NazwaMod, string NazwaGrupy, string NazwaPar, string Descr, string sqlConnStr, int parValue)
         {
+            SqlConnection cn = null;
             try
             {
-                // The UPDATE branch also rewrites NazwaMod to @NazwaMod, so a shared row (NazwaMod
-                // = '') matched by the WHERE becomes module-specific after the first write; the
-                // INSERT runs only when neither a module row nor a shared row exists.
-                string sSql = "if exists(select VAR_ValueT from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar) UPDATE toolSysVars SET VAR_ValueI = @parValue, Updated=GETDATE(), NazwaMod=@NazwaMod WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar ELSE INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueI, VAR_Description, Updated) VALUES (@NazwaMod, @NazwaGrupy, @NazwaPar, @parValue, @Descr, GETDATE())";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                // The UPDATE branch writes the value into the row the lookup finds, a module row or
+                // a shared row (NazwaMod = ''), and leaves NazwaMod as it is, so a shared row stays
+                // shared; the INSERT runs only when neither a module row nor a shared row exists.
+                string sSql = "if exists(select VAR_ValueT from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar) UPDATE toolSysVars SET VAR_ValueI = @parValue, Updated=GETDATE() WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar ELSE INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueI, VAR_Description, Updated) VALUES (@NazwaMod, @NazwaGrupy, @NazwaPar, @parValue, @Descr, GETDATE())";
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
@@ -277,6 +288,10 @@ namespace lanroVio
                 // W razie bledu
                 ;
             }
+            finally
+            {
+                if (cn != null) cn.Dispose();
+            }
         }
         /// <summary>
         /// Zapis do MS SQL Servera wartosc typu String ustawienia systemowego
@@ -289,12 +304,13 @@ namespace lanroVio
         /// <param name="parValue">Wartosc ustawienia</param>
         public void SetSysVarsText(string NazwaMod, string NazwaGrupy, string NazwaPar, string Descr, string sqlConnStr, string parValue)
         {
+            SqlConnection cn = null;
             try
             {
                 // Same upsert as the Int version but on VAR_ValueT; a null parValue is stored as
                 // an empty string, not as NULL.
-                string sSql = "if exists(select VAR_ValueT from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar) UPDATE toolSysVars SET VAR_ValueT = @parValue, Updated=GETDATE(), NazwaMod=@NazwaMod WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar ELSE INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_Description, Updated) VALUES (@NazwaMod, @NazwaGrupy, @NazwaPar, @parValue, @Descr, GETDATE())";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                string sSql = "if exists(select VAR_ValueT from toolSysVars WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar) UPDATE toolSysVars SET VAR_ValueT = @parValue, Updated=GETDATE() WHERE (NazwaMod = @NazwaMod OR NazwaMod='') AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar ELSE INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name, VAR_ValueT, VAR_Description, Updated) VALUES (@NazwaMod, @NazwaGrupy, @NazwaPar, @parValue, @Descr, GETDATE())";
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
@@ -309,6 +325,10 @@ namespace lanroVio
             {
                 // W razie bledu - nic
                 ;
+            }
+            finally
+            {
+                if (cn != null) cn.Dispose();
             }
         }
         /// <summary>
@@ -345,17 +365,20 @@ namespace lanroVio
         public string GetUsersVarsText(string NazwaMod, string LoginName, string NazwaGrupy, string NazwaPar, string sqlConnStr, string defValue)
         {
             string Res = defValue;
+            SqlConnection cn = null;
             try
             {
                 // Unlike the system lookup, this matches NazwaMod exactly, with no fallback to
                 // rows where NazwaMod is empty.
                 string sSql = "select VAR_Value from toolSysUsersVars WHERE NazwaMod = @NazwaMod AND LoginUzytk=@LoginName AND VAR_Group=@NazwaGrupy AND VAR_Name = @NazwaPar";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                // The group name is cut to 16 characters, as SetUsersVarsText stores it.
+                string grupa = NazwaGrupy.Substring(0, NazwaGrupy.Length > 16 ? 16 : NazwaGrupy.Length);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
                 cm.Parameters.AddWithValue("@LoginName", LoginName ?? string.Empty);
-                cm.Parameters.AddWithValue("@NazwaGrupy", NazwaGrupy ?? string.Empty);
+                cm.Parameters.AddWithValue("@NazwaGrupy", grupa);
                 cm.Parameters.AddWithValue("@NazwaPar", NazwaPar ?? string.Empty);
                 object SqlRes = cm.ExecuteScalar();
                 Res = (SqlRes == null) ? defValue : (string)SqlRes;
@@ -366,6 +389,10 @@ namespace lanroVio
             {
                 // W razie bledu
                 ;
+            }
+            finally
+            {
+                if (cn != null) cn.Dispose();
             }
             return Res;
         }
@@ -379,6 +406,7 @@ namespace lanroVio
         public List<string> GetSysVarsTextList(string NazwaMod, string NazwaGrupy, string sqlConnStr)
         {
             List<string> res = new List<string>();
+            SqlConnection cn = null;
             try
             {
                 // Returns only rows whose VAR_Name starts with the group name, the naming
@@ -386,7 +414,7 @@ namespace lanroVio
                 // here, while the duplicate check in SetSysVarsTextToList also accepts NazwaMod =
                 // ''.
                 string sSql = "select VAR_ValueT from toolsysvars WHERE NazwaMod = @NazwaMod AND VAR_Group=@NazwaGrupy AND VAR_NAME LIKE @NazwaGrupy + '%'";
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.CommandType = System.Data.CommandType.Text;
@@ -408,6 +436,10 @@ namespace lanroVio
                 // W razie bledu
                 ;
             }
+            finally
+            {
+                if (cn != null) cn.Dispose();
+            }
             return res;
         }
         /// <summary>
@@ -420,17 +452,17 @@ namespace lanroVio
         /// <param name="parValue">Wartosc ustawienia</param>
         public void SetSysVarsTextToList(string NazwaMod, string NazwaGrupy, string Descr, string sqlConnStr, string parValue)
         {
+            SqlConnection cn = null;
             try
             {
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
-                string sSql = "SELECT VAR_NAME FROM toolSysVars WHERE NazwaMod = @NazwaMod AND VAR_Group = @NazwaGrupy AND VAR_NAME LIKE @NazwaGrupy + '%' ORDER BY VAR_NAME DESC";
+                string sSql = "SELECT VAR_NAME FROM toolSysVars WHERE NazwaMod = @NazwaMod AND VAR_Group = @NazwaGrupy AND VAR_NAME LIKE @NazwaGrupy + '%' ORDER BY LEN(VAR_NAME) DESC, VAR_NAME DESC";
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
                 cm.Parameters.AddWithValue("@NazwaGrupy", NazwaGrupy ?? string.Empty);
-                // With ORDER BY VAR_NAME DESC the first row is the highest name in string order,
-                // which is the highest number only while suffixes keep three digits; for example
-                // "Grp009" sorts above "Grp010" is false, but "Grp999" sorts above "Grp1000".
+                // Longer names sort first, then by name descending, so the first row is the highest
+                // number even past three digits; for example "Grp1000" comes before "Grp999".
                 string VAR_NameLast = cm.ExecuteScalar() as string ?? string.Empty;
                 // The first slot in an empty group is named NazwaGrupy + "000", for example
                 // "Grp000".
@@ -468,6 +500,10 @@ namespace lanroVio
                 // W razie bledu
                 ;
             }
+            finally
+            {
+                if (cn != null) cn.Dispose();
+            }
         }
         /// <summary>
         /// Zapis do MS SQL Servera wartosc typu Int ustawienia uzytkownika
@@ -493,6 +529,7 @@ namespace lanroVio
         /// <param name="parValue">Wartosc ustawienia</param>
         public void SetUsersVarsText(string NazwaMod, string LoginName, string NazwaGrupy, string NazwaPar, string sqlConnStr, string parValue)
         {
+            SqlConnection cn = null;
             try
             {
                 // User settings update by the full key (module, login, group, name) and insert
@@ -502,7 +539,7 @@ namespace lanroVio
                 // groups sharing their first 16 characters read and write the same user rows; a
                 // null NazwaGrupy throws here and is swallowed by the catch.
                 string grupa = NazwaGrupy.Substring(0, NazwaGrupy.Length > 16 ? 16 : NazwaGrupy.Length);
-                SqlConnection cn = new SqlConnection(sqlConnStr);
+                cn = new SqlConnection(sqlConnStr);
                 cn.Open();
                 SqlCommand cm = new SqlCommand(sSql, cn);
                 cm.Parameters.AddWithValue("@NazwaMod", NazwaMod ?? string.Empty);
@@ -517,6 +554,10 @@ namespace lanroVio
             {
                 // W razie bledu
                 ;
+            }
+            finally
+            {
+                if (cn != null) cn.Dispose();
             }
         }
         #endregion // MS SQL Server SysVars set of procedures

@@ -378,7 +378,7 @@ class Session
     }
 
     /// <summary>
-    /// Polecenie PostgreSQL: @parametry na $n, GETDATE(), COUNT(*) jako int, + przy napisie na ||.
+    /// Polecenie PostgreSQL: @parametry na $n, GETDATE(), LEN(), COUNT(*) jako int, + przy napisie na ||.
     /// Napisy zostają nietypowane, tak jak w SQL Server '20261214' trafia do kolumny daty.
     /// </summary>
     NpgsqlCommand Command(string sql, Dictionary<string, object> pars)
@@ -419,6 +419,7 @@ class Session
         }
         string pgSql = Regex.Replace(text.ToString(), @"\bGETDATE\(\)", "LOCALTIMESTAMP", RegexOptions.IgnoreCase);
         pgSql = Regex.Replace(pgSql, @"\bCOUNT\(\*\)", "CAST(COUNT(*) AS int)", RegexOptions.IgnoreCase);
+        pgSql = Regex.Replace(pgSql, @"\bLEN\(", "LENGTH(", RegexOptions.IgnoreCase);
 
         var cmd = new NpgsqlCommand(pgSql, pg);
         foreach (string name in used)

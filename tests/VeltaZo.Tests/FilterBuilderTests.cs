@@ -1,4 +1,7 @@
+using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using lanroVio;
 using NUnit.Framework;
@@ -7,6 +10,12 @@ namespace VeltaZo.Tests
 {
     public class FilterBuilderTests
     {
+        [SetUp]
+        public void Culture()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+        }
+
         /// <summary>Filtr zbudowany przez okno dla pól Col1.. o podanych typach, operacjach i wartościach.</summary>
         static string Filter(string[] types, string[] operands, string[] values)
         {
@@ -41,6 +50,32 @@ namespace VeltaZo.Tests
         {
             string filter = Filter(new[] { "N", "D", "S", "N" }, new[] { "Nie podobne", "jest puste", "nie jest puste", "=" }, new[] { "5", null, null, "abc" });
             Assert.AreEqual("(Col1 NOT Like '%5%') AND Col2 IS NULL AND Col3 IS NOT NULL ", filter);
+        }
+
+        [Test]
+        public void WildcardsAndBracketsInTheTextMatchAsPlainCharacters()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Col1");
+            dt.Rows.Add("Płyn 50% rabat");
+            dt.Rows.Add("Mąka 500 g");
+            dt.Rows.Add("Zestaw a*b [1]");
+            Assert.AreEqual(1, dt.Select(Filter(new[] { "S" }, new[] { "Podobne" }, new[] { "50%" })).Length);
+            Assert.AreEqual(1, dt.Select(Filter(new[] { "S" }, new[] { "Podobne" }, new[] { "a*b [1]" })).Length);
+            Assert.AreEqual(2, dt.Select(Filter(new[] { "S" }, new[] { "Nie podobne" }, new[] { "*" })).Length);
+        }
+
+        [Test]
+        public void ReopenedWithTheValueClearedGivesNoFilter()
+        {
+            F_FilterBuilderForm f = new F_FilterBuilderForm { Fields4Filter = new[] { "Indeks" }, FieldsNames = new[] { "Indeks" }, Fields4FilterType = new[] { "S" } };
+            foreach (string value in new[] { "CH", "" })
+                Ui.Answer(() => f.ShowDialog(), d =>
+                {
+                    Ui.FindAll<DataGridView>(d).Single()[2, 0].Value = value;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+            Assert.AreEqual("", f.GetFiter());
         }
 
         [Test]

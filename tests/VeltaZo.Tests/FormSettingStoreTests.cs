@@ -57,7 +57,7 @@ namespace VeltaZo.Tests
         }
 
         [Test]
-        public void SysVarsFallBackToTheSharedRowAndTheWriteTakesItOver()
+        public void SysVarsFallBackToTheSharedRowAndTheWriteKeepsItShared()
         {
             NoValuesYet();
             Assert.AreEqual(7, store.GetSysVarsInt("MOD", "Druk", "Kopie", cs, 7));
@@ -69,7 +69,8 @@ namespace VeltaZo.Tests
             store.SetSysVarsText("MOD", "Druk", "Kopie", "Liczba kopii", cs, "modułu");
             Assert.AreEqual(3, store.GetSysVarsInt("MOD", "Druk", "Kopie", cs, 7));
             Assert.AreEqual("modułu", store.GetSysVarsText("MOD", "Druk", "Kopie", cs, ""));
-            Assert.AreEqual("MOD", Db.Scalar("SELECT NazwaMod FROM toolSysVars WHERE VAR_Name = @p0", "Kopie"));
+            Assert.AreEqual("", Db.Scalar("SELECT NazwaMod FROM toolSysVars WHERE VAR_Name = @p0", "Kopie"));
+            Assert.AreEqual(3, store.GetSysVarsInt("INNY", "Druk", "Kopie", cs, 7));
 
             store.SetSysVarsInt("MOD", "Druk", "Marginesy", "", cs, 10);
             Assert.AreEqual(10, store.GetSysVarsInt("MOD", "Druk", "Marginesy", cs, 0));
@@ -98,6 +99,23 @@ namespace VeltaZo.Tests
             store.SetUsersVarsText("MOD", "jan", "ListaSprzInd", "Kody", cs, "12a");
             Assert.AreEqual("12a", store.GetUsersVarsText("MOD", "jan", "ListaSprzInd", "Kody", cs, ""));
             Assert.AreEqual(5, store.GetUsersVarsInt("MOD", "jan", "ListaSprzInd", "Kody", cs, 5));
+            // grupa dłuższa niż 16 znaków
+            store.SetUsersVarsInt("MOD", "jan", "ListaWydanychTowarow", "WK", cs, 4);
+            Assert.AreEqual(4, store.GetUsersVarsInt("MOD", "jan", "ListaWydanychTowarow", "WK", cs, -1));
+        }
+
+        [Test]
+        public void ReadsOfNullValuesGiveTheirConnectionBack()
+        {
+            NoValuesYet();
+            string one = cs + ";Max Pool Size=1;Connect Timeout=2";
+            Db.Exec("INSERT INTO toolSysVars (NazwaMod, VAR_Group, VAR_Name) VALUES (@p0, @p1, @p2)", "", "Druk", "Pusty");
+            Db.Exec("INSERT INTO toolSysUsersVars (NazwaMod, LoginUzytk, VAR_Group, VAR_Name) VALUES (@p0, @p1, @p2, @p3)", "MOD", "jan", "Druk", "Pusty");
+            store.SetSysVarsInt("MOD", "Druk", "Kopie", "", one, 2);
+            Assert.AreEqual(7, store.GetSysVarsInt("MOD", "Druk", "Pusty", one, 7));
+            Assert.AreEqual("brak", store.GetSysVarsText("MOD", "Druk", "Pusty", one, "brak"));
+            Assert.AreEqual("brak", store.GetUsersVarsText("MOD", "jan", "Druk", "Pusty", one, "brak"));
+            Assert.AreEqual(2, store.GetSysVarsInt("MOD", "Druk", "Kopie", one, 7));
         }
         #endregion
     }
