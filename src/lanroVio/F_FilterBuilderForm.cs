@@ -382,7 +382,6 @@ namespace lanroVio
         private void btnSearch_Click(object sender, EventArgs e)
         {
             BuildFilter();
-            DialogResult = DialogResult.OK;
             Close();
         }
 
@@ -438,6 +437,7 @@ namespace lanroVio
             // 
             // btnSearch
             // 
+            this.btnSearch.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
             this.btnSearch.Location = new System.Drawing.Point(10, 6);
             this.btnSearch.Name = "btnSearch";
