@@ -79,7 +79,7 @@ namespace VeltaZo
             // The filter is applied only when the dialog was closed with Filtruj; a cancel keeps
             // the current one.
             if (fFb.ShowDialog() == DialogResult.OK)
-                bs.Filter = fFb.GetFiter();
+                bs.Filter = fFb.GetFilter();
         }
 
         private void UstawKolumny()

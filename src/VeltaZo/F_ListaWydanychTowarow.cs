@@ -99,7 +99,7 @@ namespace VeltaZo
             // The returned filter replaces any earlier one on the current binding source, unless
             // the dialog was cancelled.
             if (frm.ShowDialog() == DialogResult.OK)
-                bs.Filter = frm.GetFiter();
+                bs.Filter = frm.GetFilter();
         } //Filter
         
         private void UstawKolumny()

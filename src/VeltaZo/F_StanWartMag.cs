@@ -132,7 +132,7 @@ namespace VeltaZo {
             // The filter is replaced by what the dialog returns, unless it was cancelled, and it
             // applies only to the current binding source until the next LoadData.
             if (Filter2upd.ShowDialog() == DialogResult.OK)
-                bs.Filter = Filter2upd.GetFiter();
+                bs.Filter = Filter2upd.GetFilter();
         }
 
         private void UstawKolumny() {

@@ -23,7 +23,7 @@ namespace lanroVio
     ///         <para>fbp.Fields4FilterType = fields4FilterType;      // Typy poszczególnych pól, "D" - date, "S" - string, "N" - number</para>
     ///         <para>fbp.FieldsNames = fieldsNames;        // Nazwy kolumn wprowadzane do filtru</para>
     ///         <para>fbp.ShowDialog();</para>
-    ///         <para>string filtr = fbp.GetFiter();</para>
+    ///         <para>string filtr = fbp.GetFilter();</para>
     ///     </para>
     /// </remarks>
     public class F_FilterBuilderForm : Form
@@ -57,7 +57,7 @@ namespace lanroVio
         public class myDataGrid : System.Windows.Forms.DataGridView
         {
             /// <summary>
-            /// Właściwość RplacementForEnter do deklaracji literki (literek?) zastępczej
+            /// Właściwość Replacement4Enter do deklaracji literki (literek?) zastępczej
             /// dla klawisza Enter
             /// </summary>
             private string _replacement4Enter = "f";
@@ -116,7 +116,7 @@ namespace lanroVio
         /// <summary>
         /// Zwraca zbudowany filtr
         /// </summary>
-        public string GetFiter()
+        public string GetFilter()
         {
             return _filterString;
         }

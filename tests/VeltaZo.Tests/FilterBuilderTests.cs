@@ -35,7 +35,7 @@ namespace VeltaZo.Tests
                 grid[2, i].ReadOnly = values[i] == null;
             }
             ((Button)f.AcceptButton).PerformClick();
-            return f.GetFiter();
+            return f.GetFilter();
         }
 
         [Test]
@@ -75,7 +75,7 @@ namespace VeltaZo.Tests
                     Ui.FindAll<DataGridView>(d).Single()[2, 0].Value = value;
                     ((Button)d.AcceptButton).PerformClick();
                 });
-            Assert.AreEqual("", f.GetFiter());
+            Assert.AreEqual("", f.GetFilter());
         }
 
         [Test]
@@ -88,7 +88,7 @@ namespace VeltaZo.Tests
             Form message = Ui.Answer(() => f.ShowDialog(), m => m.Close());
             Assert.IsInstanceOf<Form>(message);
             Assert.IsFalse(f.Visible);
-            Assert.AreEqual("", f.GetFiter());
+            Assert.AreEqual("", f.GetFilter());
         }
     }
 }
