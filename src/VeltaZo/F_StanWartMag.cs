@@ -80,7 +80,6 @@ namespace VeltaZo {
             bs = new BindingSource();
             dt = new DataTable();
 
-            // $$$ perform data load
             try {
                 // The stored procedure takes positional arguments; the three literal arguments
                 // fill fixed slots, so the order of @NaDzien, @NrMag, @WK and @Pokaz must match
@@ -120,19 +119,18 @@ namespace VeltaZo {
         }
 
         private void FilterIt() {
-            // $$$ 1 zbuduj filter
-            lanroVio.F_FilterBuilderForm Filter2upd = new lanroVio.F_FilterBuilderForm();
+            lanroVio.F_FilterBuilderForm fFb = new lanroVio.F_FilterBuilderForm();
             // The three arrays are parallel: caption, column name and type "S" per position, so
             // their lengths and order must match.
-            Filter2upd.Fields4Filter = new string[] { "Nazwa asortymentu", "Indeks", "Nazwa" };
-            Filter2upd.FieldsNames = new string[] { "NazwaAs", "Indeks", "Nazwa" };
-            Filter2upd.Fields4FilterType = new string[] { "S", "S", "S" };
-            Filter2upd.DefaultField = "Indeks";
-            Filter2upd.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
+            fFb.Fields4Filter = new string[] { "Nazwa asortymentu", "Indeks", "Nazwa" };
+            fFb.FieldsNames = new string[] { "NazwaAs", "Indeks", "Nazwa" };
+            fFb.Fields4FilterType = new string[] { "S", "S", "S" };
+            fFb.DefaultField = "Indeks";
+            fFb.Location = new System.Drawing.Point(Location.X + 20, Location.Y + 20);
             // The filter is replaced by what the dialog returns, unless it was cancelled, and it
             // applies only to the current binding source until the next LoadData.
-            if (Filter2upd.ShowDialog() == DialogResult.OK)
-                bs.Filter = Filter2upd.GetFilter();
+            if (fFb.ShowDialog() == DialogResult.OK)
+                bs.Filter = fFb.GetFilter();
         }
 
         private void UstawKolumny() {
@@ -159,7 +157,6 @@ namespace VeltaZo {
         }
 
         private void tbExportCSV_Click(object sender, EventArgs e) {
-            // $$$ eksport do csv
             lanroVio.CommonInfo.ExtractDatagridToCSV(dgMain, lanroVio.CommonInfo.CSVSeparator);
         }
 
@@ -190,7 +187,6 @@ namespace VeltaZo {
             // The date always starts at today; it is not among the saved parameters.
             dtpNaDzien.Value = DateTime.Now.Date;
 
-            // $$$ Load settings
             cbWK.SelectedValue = frmSettings.GetUsersVarsInt(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, parName, "WK", lanroVio.CommonInfo.ConnectionString, -1);
             cbMagazyn.SelectedValue = frmSettings.GetUsersVarsInt(lanroVio.CommonInfo.ModuleName, lanroVio.CommonInfo.LoginName, parName, "NrMag", lanroVio.CommonInfo.ConnectionString, -1);
             // Setting the index raises SelectedIndexChanged, which sets the column visibility
