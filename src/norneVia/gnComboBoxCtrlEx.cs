@@ -173,8 +173,7 @@ namespace norneVia
                     columnWidths[_j] = Math.Max(columnWidths[_j], _s_f.Width);
                 }
             }
-            float _ww = this.CalculateTotalWidth();
-            e.ItemWidth = (int)_ww;
+            e.ItemWidth = (int)this.CalculateTotalWidth();
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

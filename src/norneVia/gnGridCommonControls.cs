@@ -196,7 +196,6 @@ namespace norneVia
                     {
                         this.ToolTipText = string.Format("{0} / {1}", val, this._maxValue);
                     }
-                    Brush BGBrush = new SolidBrush(cellStyle.BackColor);
                     Brush ForeBrush = new SolidBrush(cellStyle.ForeColor);
 
                     // Removing ContentForeground lets the base class paint background, border and
@@ -232,14 +231,13 @@ namespace norneVia
                     Brush customBrush = new SolidBrush(customBrushColor);
                     if (this._displayStyle == DisplayStyleCell.ProgressBar)
                         g.FillRectangle(customBrush,
-                            cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32(((float)percentage * cellBounds.Width - 4)), cellBounds.Height - 4);
+                            cellBounds.X + 2, cellBounds.Y + 2, Convert.ToInt32(percentage * cellBounds.Width - 4), cellBounds.Height - 4);
                     else
                         g.FillRectangle(customBrush,
                             cellBounds.X + 2, cellBounds.Y + 2, cellBounds.Width - 4, cellBounds.Height - 4);
                     // The label is the percentage of MaxValue, the same as the tooltip.
                     g.DrawString(((int)(percentage * 100)).ToString() + "%", cellStyle.Font, ForeBrush,
                         cellBounds, sf);
-                    BGBrush.Dispose();
                     ForeBrush.Dispose();
                     customBrush.Dispose();
                     sf.Dispose();
